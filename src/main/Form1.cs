@@ -618,12 +618,12 @@ namespace PictUp
                     // 出力ディレクトリ+\\+(フォルダ名)+\\+プレフィックス+ファイル名
                     if (checkCreSub.Checked)
                     {
-                        outF += DirUtils.DirName(tmpStr) + @"\" + prefix + DirUtils.BaseName(tmpStr);
+                        outF += DirUtils.DirName(tmpStr) + Path.DirectorySeparatorChar + prefix + DirUtils.BaseName(tmpStr);
                     }
                     else
                     {
                         // 出力ディレクトリ+\\+プレフィックス+ファイル名
-                        outF += @"\" + prefix + DirUtils.BaseName(tmpStr);
+                        outF += Path.DirectorySeparatorChar + prefix + DirUtils.BaseName(tmpStr);
                     }
                     listBox2.Items.Add(outF);
 
@@ -733,6 +733,7 @@ namespace PictUp
                 resizer.Load();
 
                 resizer.sz = chgWidth;
+                resizer.quality = quality;
                 resizer.Resize();
 
                 resizer.outf = outf;
@@ -776,6 +777,7 @@ namespace PictUp
             if (listBox1.SelectedIndex != listBox2.SelectedIndex)
             {
                 listBox1.SelectedIndex = listBox2.SelectedIndex;
+                updatePreview();
             }
         }
 
@@ -827,6 +829,7 @@ namespace PictUp
             rct.outList = arylstOut;
 
             rct.sz = chgWidth;
+            rct.quality = quality;
 
             Executing exec = new Executing();
             exec.ot = rct;
