@@ -47,12 +47,41 @@ namespace PictUp.Tests
             }
         }
 
+        // 直接入力した変換元・変換先で一覧を作り直す。存在しない変換元、未指定の変換先では実行しない
         [Fact]
-        public void typedMissingFolderIsRefused()
+        public void typedFoldersRebuildLists()
         {
             using (FormDriver d = new FormDriver())
             {
+                string src = Path.Combine(d.root, "src");
+                string outDir = Path.Combine(d.root, "out");
+                char sep = Path.DirectorySeparatorChar;
+                Directory.CreateDirectory(Path.Combine(src, "sub"));
+                File.Copy(FormDriver.photo, Path.Combine(src, "sub", "b.jpg"));
+                ListBox listIn = d.get<ListBox>("listBox1");
+                ListBox listOut = d.get<ListBox>("listBox2");
+                d.type("textInf", "フォルダを指定してください", "textInf_Leave");
+                d.get<CheckBox>("checkSub").Checked = true;
+
+                d.type("textInf", src + sep, "textInf_Leave");
+                Assert.Single(listIn.Items);
+
+                // 末尾に区切り文字のある変換元でもサブフォルダを写し、選択で右の一覧も選ぶ
+                d.type("textOutf", outDir, "textOutf_Leave");
+                listIn.SelectedIndex = 0;
+                Assert.Equal(outDir + sep + "sub" + sep + "b.jpg", listOut.Text);
+
+                d.type("textOutf", "フォルダを指定してください", "textOutf_Leave");
+                d.call("buttonExec_Click");
+                Assert.False(Directory.Exists(outDir));
+
+                d.type("textOutf", outDir, "textOutf_Leave");
                 d.type("textInf", Path.Combine(d.root, "none"), "textInf_Leave");
+                d.get<CheckBox>("checkCreSub").Checked = false;
+                d.call("buttonExec_Click");
+                Assert.False(Directory.Exists(outDir));
+                Assert.Empty(listIn.Items);
+                Assert.Equal("0", d.get<Label>("labelFileCount").Text);
                 Assert.Equal(new[] { "存在しないフォルダです" }, d.messages);
             }
         }

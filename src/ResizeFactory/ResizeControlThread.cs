@@ -40,10 +40,9 @@ namespace ResizeFactory
         {
             for (int i = 0; i < inList.Count; i++)
             {
+                Resizer resizer = new Resizer();
                 try
                 {
-                    Resizer resizer = new Resizer();
-
                     resizer.inf = (string)inList[i];
                     resizer.Load();
 
@@ -57,6 +56,11 @@ namespace ResizeFactory
                 catch (Exception e)
                 {
                     errQueue.Enqueue(inList[i] + "\r\n" + e.Message);
+                }
+                finally
+                {
+                    // 画像を解放し、入力ファイルを閉じる
+                    resizer.Dispose();
                 }
                 Interlocked.Increment(ref count);
             }

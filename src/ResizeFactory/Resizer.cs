@@ -12,7 +12,7 @@ namespace ResizeFactory
     /// <summary>
     /// JPEG画像を読み込み、縮小して保存します
     /// </summary>
-    public class Resizer
+    public class Resizer : IDisposable
     {
         // 入力ファイル
         public string inf;
@@ -130,6 +130,20 @@ namespace ResizeFactory
             using (FileStream fs = new FileStream(outf, FileMode.Create))
             {
                 saveJpeg(fs, quality);
+            }
+        }
+
+        /// <summary>
+        /// 変換元・サムネイル・変換後の画像を解放します
+        /// </summary>
+        public void Dispose()
+        {
+            foreach (Bitmap bmp in new Bitmap[] { srcBmp, smlBmp, destBmp })
+            {
+                if (null != bmp)
+                {
+                    bmp.Dispose();
+                }
             }
         }
 

@@ -608,7 +608,7 @@ namespace PictUp
                     tmpStr = (string)aryFileNames[i];
 
                     // 入力ディレクトリを削除
-                    tmpStr = tmpStr.Replace(inFolderName, "");
+                    tmpStr = tmpStr.Replace(DirUtils.removeLastBs(inFolderName), "");
 
                     string outF;
 
@@ -1001,16 +1001,25 @@ namespace PictUp
         /// <param name="e"></param>
         private void textInf_Leave(object sender, EventArgs e)
         {
-            inFolderName     = "フォルダを指定してください";
+            inFolderName     = "";
             if ("フォルダを指定してください" != textInf.Text)
             {
                 inFolderName     = textInf.Text;
 
                 if (false == DirUtils.checkDir(textInf.Text))
                 {
+                    // 前のフォルダの一覧は使わない
+                    inFolderName     = "";
+                    listBox1.Items.Clear();
+                    listBox2.Items.Clear();
+                    labelFileCount.Text = "0";
                     MessageBox.Show("存在しないフォルダです");
                     textInf.Focus();
+                    return;
                 }
+
+                // ファイル一覧更新
+                updateFileList();
             }
         }
 
@@ -1022,8 +1031,15 @@ namespace PictUp
         /// <param name="e"></param>
         private void textOutf_Leave(object sender, EventArgs e)
         {
-            // なにもとくにチェックしない
-            outFolderName = textOutf.Text;
+            // 未指定のままなら出力ディレクトリ未指定とする。存在はチェックしない(保存時に作成する)
+            outFolderName = "";
+            if ("フォルダを指定してください" != textOutf.Text)
+            {
+                outFolderName = textOutf.Text;
+            }
+
+            // ファイル一覧更新
+            updateFileList();
             return ;
         }
 
