@@ -809,7 +809,7 @@ namespace PictUp
                 do
                 {
                     arylstIn.Add(listBox1.Items[i]);
-                    i = ++i;
+                    i++;
                 } while (i < listBox1.Items.Count);
             }
 
@@ -821,7 +821,7 @@ namespace PictUp
                 do
                 {
                     arylstOut.Add(listBox2.Items[i]);
-                    i = ++i;
+                    i++;
                 } while (i < listBox2.Items.Count);
             }
 
