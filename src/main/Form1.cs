@@ -918,7 +918,7 @@ namespace PictUp
                 chgWidth = tmpi;
 
             }
-            catch (FormatException fe)
+            catch (FormatException)
             {
                 MessageBox.Show("10以上の数字で入力してください");
                 textPixel.Focus();
@@ -948,7 +948,7 @@ namespace PictUp
 
                 quality = tmpi;
             }
-            catch (FormatException fe)
+            catch (FormatException)
             {
                 MessageBox.Show("0以上100以下の数字で入力してください");
                 textQuality.Focus();
