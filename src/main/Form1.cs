@@ -677,34 +677,28 @@ namespace PictUp
                 (dsz * 100 / osz) + "%)" + "\r\n";
             
             long dsz1 = resizer.destSize1;
-            long osz1 = resizer.orgSize;
-            textDetail.Text += " ファイルサイズ(品質10) : " + osz1 + "->" + dsz1 + " (" + 
-                (dsz1 * 100 / osz1) + "%)" + "\r\n";
+            textDetail.Text += " ファイルサイズ(品質10) : " + osz + "->" + dsz1 + " (" + 
+                (dsz1 * 100 / osz) + "%)" + "\r\n";
 
             long dsz3 = resizer.destSize3;
-            long osz3 = resizer.orgSize;
-            textDetail.Text += " ファイルサイズ(品質30) : " + osz3 + "->" + dsz3 + " (" + 
-                (dsz3 * 100 / osz3) + "%)" + "\r\n";
+            textDetail.Text += " ファイルサイズ(品質30) : " + osz + "->" + dsz3 + " (" + 
+                (dsz3 * 100 / osz) + "%)" + "\r\n";
 
             long dsz5 = resizer.destSize5;
-            long osz5 = resizer.orgSize;
-            textDetail.Text += " ファイルサイズ(品質50) : " + osz5 + "->" + dsz5 + " (" + 
-                (dsz5 * 100 / osz5) + "%)" + "\r\n";
+            textDetail.Text += " ファイルサイズ(品質50) : " + osz + "->" + dsz5 + " (" + 
+                (dsz5 * 100 / osz) + "%)" + "\r\n";
             
             long dsz7 = resizer.destSize7;
-            long osz7 = resizer.orgSize;
-            textDetail.Text += " ファイルサイズ(品質70) : " + osz7 + "->" + dsz7 + " (" + 
-                (dsz7 * 100 / osz7) + "%)" + "\r\n";
+            textDetail.Text += " ファイルサイズ(品質70) : " + osz + "->" + dsz7 + " (" + 
+                (dsz7 * 100 / osz) + "%)" + "\r\n";
 
             long dsz9 = resizer.destSize9;
-            long osz9 = resizer.orgSize;
-            textDetail.Text += " ファイルサイズ(品質90) : " + osz9 + "->" + dsz9 + " (" + 
-                (dsz9 * 100 / osz9) + "%)" + "\r\n";
+            textDetail.Text += " ファイルサイズ(品質90) : " + osz + "->" + dsz9 + " (" + 
+                (dsz9 * 100 / osz) + "%)" + "\r\n";
 
             long dsz10 = resizer.destSize10;
-            long osz10 = resizer.orgSize;
-            textDetail.Text += " ファイルサイズ(品質100): " + osz10 + "->" + dsz10 + " (" + 
-                (dsz10 * 100 / osz10) + "%)" + "\r\n";
+            textDetail.Text += " ファイルサイズ(品質100): " + osz + "->" + dsz10 + " (" + 
+                (dsz10 * 100 / osz) + "%)" + "\r\n";
 
             textDetail.Text += "EXIF情報\r\n";
             foreach (string s in resizer.exifStrList)
