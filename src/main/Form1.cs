@@ -855,7 +855,6 @@ namespace PictUp
         private void 終了ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
-            return ;
         }
 
         /// 画面左上の「ファイル」
@@ -867,7 +866,6 @@ namespace PictUp
         private void ファイルToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
-            return ;
         }
 
         /// <summary>
@@ -1034,7 +1032,6 @@ namespace PictUp
 
             // ファイル一覧更新
             updateFileList();
-            return ;
         }
 
 
