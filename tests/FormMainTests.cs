@@ -110,6 +110,8 @@ namespace PictUp.Tests
                 Assert.Contains(" 画像入力機器のメーカー名 : PictUpCam\r\n", detail);
                 Assert.Contains(" 露出時間 : 1/125\r\n", detail);
                 Assert.Contains(" ISO スピードレート : 200\r\n", detail);
+                // GPS タグは 1000000 + ID の名前
+                Assert.Contains(" 北緯(N) or 南緯(S) : N\r\n", detail);
                 // 名前表にないタグは16進のID
                 Assert.Contains(" 0xA434 : TestLens\r\n", detail);
 

@@ -90,6 +90,11 @@ namespace ResizeFactory
                 string name = exifId.getDesc(item.Id);
                 if (null == name)
                 {
+                    // GPS タグは 1000000 + ID で登録されている
+                    name = exifId.getDesc(1000000 + item.Id);
+                }
+                if (null == name)
+                {
                     name = "0x" + item.Id.ToString("X4");
                 }
                 exifStrList.Add(name + " : " + exifValue(item) + "\r\n");
