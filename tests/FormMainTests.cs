@@ -131,7 +131,10 @@ namespace PictUp.Tests
             {
                 d.type("textPixel", "9", "textPixel_Leave");
                 d.type("textQuality", "101", "textQuality_Leave");
-                Assert.Equal(new[] { "10以上の数字で入力してください", "0以上100以下の数字で入力してください" }, d.messages);
+                // int に収まらない数字も同じく断る
+                d.type("textPixel", "99999999999", "textPixel_Leave");
+                d.type("textQuality", "99999999999", "textQuality_Leave");
+                Assert.Equal(new[] { "10以上の数字で入力してください", "0以上100以下の数字で入力してください", "10以上の数字で入力してください", "0以上100以下の数字で入力してください" }, d.messages);
             }
         }
 

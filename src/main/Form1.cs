@@ -910,7 +910,7 @@ namespace PictUp
                 chgWidth = tmpi;
 
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show("10以上の数字で入力してください");
                 textPixel.Focus();
@@ -940,7 +940,7 @@ namespace PictUp
 
                 quality = tmpi;
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show("0以上100以下の数字で入力してください");
                 textQuality.Focus();
